@@ -1,0 +1,7 @@
+/// <summary>
+/// What an AnimationSpeedControl change alters on every animation.
+/// </summary>
+public enum AnimationAlterType
+{
+    OffsetSpeed
+}

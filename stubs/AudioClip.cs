@@ -1,0 +1,7 @@
+// Stand-in for Unity's AudioClip: a sound known by name only.
+namespace UnityEngine
+{
+    public class AudioClip : Object
+    {
+    }
+}
