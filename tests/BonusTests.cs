@@ -90,6 +90,7 @@ public class BonusTests
 
         Assert.Equal(new[] { back }, states.Refresh(2));
         Assert.Equal(new[] { longState }, states.statesBonus);
+        Assert.Equal(3, longState.duration);
         Assert.Empty(states.Refresh(1));
     }
 
