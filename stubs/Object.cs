@@ -60,11 +60,11 @@ namespace UnityEngine
         public static T[] FindObjectsOfType<T>() where T : Object
         {
             List<T> found = new List<T>();
-            foreach (GameObject gameObject in GameObject.scene)
+            foreach (GameObject gameObject in GameObject.scene.FindAll(inScene => inScene.activeSelf))
             {
                 foreach (Component component in gameObject.components)
                 {
-                    if (gameObject.activeSelf && component is T match)
+                    if (component is T match)
                     {
                         found.Add(match);
                     }
