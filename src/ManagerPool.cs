@@ -4,7 +4,7 @@ using System.Collections.Generic;
 /// <summary>
 /// Description:UnityObject对象池
 /// </summary>
-public class ManagerPool
+public class ManagerPool : MonoBehaviour
 {
     /// <summary>
     /// 对象池集合
@@ -14,7 +14,7 @@ public class ManagerPool
     /// <summary>
     /// 占位用的MonoBehaviour
     /// </summary>
-    static MonoBehaviour myMono = new MonoBehaviour();
+    static MonoBehaviour myMono;
 
     void Start()
     {
@@ -223,8 +223,13 @@ public class ManagerPool
     /// <param name="delay">Delay.</param>
     public static void Destroy(GameObject _object, float delay) 
     {
-        // The coroutine runs on the shared static myMono. After the delay it goes through Destroy,
+        // The coroutine runs on the shared static myMono, a ManagerPool on its own GameObject, made
+        // again once a scene change has destroyed it. After the delay it goes through Destroy,
         // so a pooled object is despawned rather than destroyed.
+        if (myMono == null)
+        {
+            myMono = new GameObject("ManagerPool").AddComponent<ManagerPool>();
+        }
         myMono.StartCoroutine(DestroyDelay (_object, delay));
     }
     /// <summary>

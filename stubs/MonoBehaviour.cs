@@ -5,9 +5,13 @@ namespace UnityEngine
 {
     public class MonoBehaviour : Component
     {
+        // As in Unity, a behaviour made with new, on no GameObject, runs no coroutine.
         public void StartCoroutine(IEnumerator routine)
         {
-            Engine.StartCoroutine(routine);
+            if (gameObject != null)
+            {
+                Engine.StartCoroutine(routine);
+            }
         }
     }
 }
