@@ -16,7 +16,7 @@ public static class MyAnchorCameraTool
     {
         if (go == null)
         {
-            return (T)((object)null);
+            return null;
         }
         T t = go.GetComponent<T>();
         if (t == null)
