@@ -18,17 +18,17 @@ public static class MyAnchorCameraTool
         {
             return null;
         }
-        T t = go.GetComponent<T>();
-        if (t == null)
+        T component = go.GetComponent<T>();
+        if (component == null)
         {
             // Walks up from the direct parent and stops at the first ancestor that has T, so the
             // nearest match wins.
-            for (Transform transform = go.transform.parent; transform != null && t == null; transform = transform.parent)
+            for (Transform transform = go.transform.parent; transform != null && component == null; transform = transform.parent)
             {
-                t = transform.gameObject.GetComponent<T>();
+                component = transform.gameObject.GetComponent<T>();
             }
         }
-        return t;
+        return component;
     }
 
     /// <summary>
@@ -40,14 +40,13 @@ public static class MyAnchorCameraTool
     {
         // Layer bit, e.g. layer 5 gives 1 << 5 = 32; the first active camera whose culling mask
         // has that bit is returned, or null if none has it.
-        int num = 1 << layer;
-        Camera[] array = NGUITools.FindActive<Camera>();
+        int layerMask = 1 << layer;
+        Camera[] cameras = NGUITools.FindActive<Camera>();
         int i = 0;
-        int num2 = array.Length;
-        while (i < num2)
+        while (i < cameras.Length)
         {
-            Camera camera = array[i];
-            if ((camera.cullingMask & num) != 0)
+            Camera camera = cameras[i];
+            if ((camera.cullingMask & layerMask) != 0)
             {
                 return camera;
             }
